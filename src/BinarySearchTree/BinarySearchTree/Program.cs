@@ -10,10 +10,9 @@ namespace Bianry_search_tree
             BinSearchTree t= new BinSearchTree();
             //now keys array contain o 44 and t object will have tree created 
             //using 44 at root
-            int item, itemkey;
-                foreach (int item1 in keys)
+            int itemkey;
+                foreach (int item in keys)
             {
-                item = item1;
                 t.insert(item);
             }
             //in order traversal
