@@ -110,7 +110,7 @@ namespace Bianry_search_tree
             {
                 current = current.Right;
             }
-            return current.Data; ;
+            return current.Data;
         }
         //find the smallest node
         public int findmain()
